@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class CamMouseOrbit : UnityEngine.MonoBehaviour
 {
+    public Transform target;
+    public float distance, xSpeed, ySpeed, distSpeed, yMinLimit, yMaxLimit, distMinLimit, distMaxLimit, orbitDamping, distDamping;
+    public bool CanZoon;
+    private float x, y, dist;
+
     public CamMouseOrbit()
     {
         distance = 2.5f;
