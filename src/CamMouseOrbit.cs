@@ -33,11 +33,10 @@ public partial class CamMouseOrbit : UnityEngine.MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        bool f = true;
         if (!(bool)target) return;
         x += (UnityEngine.Input.GetAxis("Mouse X")) * xSpeed;
         y -= (UnityEngine.Input.GetAxis("Mouse Y")) * ySpeed;
-        if (CanZoon == f) distance -= (UnityEngine.Input.GetAxis("Mouse ScrollWheel")) * distSpeed;
+        if (CanZoon) distance -= (UnityEngine.Input.GetAxis("Mouse ScrollWheel")) * distSpeed;
         y = ClampAngle(y, yMinLimit, yMaxLimit);
         distance = UnityEngine.Mathf.Clamp(distance, distMinLimit, distMaxLimit);
         dist = UnityEngine.Mathf.Lerp(dist, distance, distDamping * UnityEngine.Time.deltaTime);
@@ -47,7 +46,7 @@ public partial class CamMouseOrbit : UnityEngine.MonoBehaviour
         transform.position = transform.rotation * new UnityEngine.Vector3(0f, 0f, (-dist)) + target.position;
         // The else keeps one press from flipping twice; zoom reads the new state next frame.
         if (UnityEngine.Input.GetKeyDown(global::UnityEngine.KeyCode.O) && !CanZoon) CanZoon = true;
-        else if (UnityEngine.Input.GetKeyDown(global::UnityEngine.KeyCode.O) && CanZoon == f) CanZoon = false;
+        else if (UnityEngine.Input.GetKeyDown(global::UnityEngine.KeyCode.O) && CanZoon) CanZoon = false;
     }
 
     public virtual float ClampAngle(float angle, float min, float max)
