@@ -28,12 +28,12 @@ public partial class CamMouseOrbit : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 angles = transform.eulerAngles;
         x = angles.y;
         y = angles.x;
-        if ((bool)GetComponent<Rigidbody>()) GetComponent<Rigidbody>().freezeRotation = true;
+        if (GetComponent<Rigidbody>()) GetComponent<Rigidbody>().freezeRotation = true;
     }
 
     public virtual void LateUpdate()
     {
-        if (!(bool)target) return;
+        if (!target) return;
         x += (UnityEngine.Input.GetAxis("Mouse X")) * xSpeed;
         y -= (UnityEngine.Input.GetAxis("Mouse Y")) * ySpeed;
         if (CanZoon) distance -= (UnityEngine.Input.GetAxis("Mouse ScrollWheel")) * distSpeed;
